@@ -41,11 +41,14 @@ enum { UNITS = 1250001, RANGE_AUTO, AVERAGING_AUTO, FREQUENCY, OFFSET, RANGE_LOW
 
 static const char *channel_names[NCH] = { "Sensor1", "Sensor2" };
 
+/* A stretch of time that is switched on or off: the time-slot exclusion, scope gate and fence. */
+typedef struct { uint16_t on; double start, end; } Window;
+
 typedef struct {
 	int32_t mode, averagingCount, slotCount, scopePoints;
-	uint16_t rangeAuto, averagingAuto, dutyCycleOn, exclusionOn, gateOn, fenceOn;
-	double frequency, offset, rangeLower, rangeUpper, dutyCycle, slotWidth, exclusionStart, exclusionEnd;
-	double scopeLength, gateStart, gateEnd, fenceStart, fenceEnd;
+	uint16_t rangeAuto, averagingAuto, dutyCycleOn;
+	double frequency, offset, rangeLower, rangeUpper, dutyCycle, slotWidth, scopeLength;
+	Window exclusion, gate, fence;
 } Channel;
 
 typedef struct {
@@ -167,10 +170,8 @@ static void defaults(Config *c)
 		ch->slotWidth = 10e-6;
 		ch->scopeLength = 50e-6;
 		ch->scopePoints = 1000;
-		ch->gateStart = 100e-6;
-		ch->gateEnd = 500e-6;
-		ch->fenceStart = 10e-6;
-		ch->fenceEnd = 100e-6;
+		ch->gate = (Window){ 0, 100e-6, 500e-6 };
+		ch->fence = (Window){ 0, 10e-6, 100e-6 };
 	}
 	c->math = -1;
 	c->source = IMMEDIATE;
@@ -382,7 +383,7 @@ static int32_t fetch_trace(Session *s, int32_t rc, const char *name, int mode, i
 	power = to_units(channel_dbm(s, &s->snap, c), s->snap.units);
 	if (mode == TIMESLOT) {
 		*actual = ch->slotCount < size ? ch->slotCount : size;
-		excluded = ch->exclusionOn ? (int)(lround(ch->exclusionStart / ch->slotWidth) + lround(ch->exclusionEnd / ch->slotWidth)) : 0;
+		excluded = ch->exclusion.on ? (int)(lround(ch->exclusion.start / ch->slotWidth) + lround(ch->exclusion.end / ch->slotWidth)) : 0;
 		if (excluded > ch->slotCount)
 			excluded = ch->slotCount;
 		for (i = 0; i < *actual; i++)
@@ -391,8 +392,8 @@ static int32_t fetch_trace(Session *s, int32_t rc, const char *name, int mode, i
 		*actual = ch->scopePoints < size ? ch->scopePoints : size;
 		for (i = 0; i < *actual; i++) {
 			double t = i * ch->scopeLength / *actual;
-			int gated = ch->gateOn && (t < ch->gateStart || t > ch->gateEnd);
-			int fenced = ch->fenceOn && t >= ch->fenceStart && t <= ch->fenceEnd;
+			int gated = ch->gate.on && (t < ch->gate.start || t > ch->gate.end);
+			int fenced = ch->fence.on && t >= ch->fence.start && t <= ch->fence.end;
 			data[i] = gated || fenced ? 0 : power;
 		}
 	}
@@ -726,6 +727,17 @@ int32_t ni568x_SendSoftwareTrigger(intptr_t vi)
 
 /* Time slots and scope */
 
+static int32_t set_window(intptr_t vi, const char *list, size_t offset, uint16_t on, double startTime, double endTime)
+{
+	Session *s = enter(vi);
+	int c, mask = 0;
+	int32_t rc = s ? pick(s, list, &mask) : ERR_SESSION;
+	for (c = 0; rc == 0 && c < NCH; c++)
+		if (mask >> c & 1)
+			*(Window *)((char *)&s->cfg.ch[c] + offset) = (Window){ on != 0, startTime, endTime };
+	return leave(rc);
+}
+
 int32_t ni568x_ConfigureTimeSlot(intptr_t vi, const char *list, int32_t count, double width)
 {
 	Session *s = enter(vi);
@@ -743,16 +755,7 @@ int32_t ni568x_ConfigureTimeSlot(intptr_t vi, const char *list, int32_t count, d
 
 int32_t ni568x_ConfigureTimeSlotExclusion(intptr_t vi, const char *list, uint16_t on, double startTime, double endTime)
 {
-	Session *s = enter(vi);
-	int c, mask = 0;
-	int32_t rc = s ? pick(s, list, &mask) : ERR_SESSION;
-	for (c = 0; rc == 0 && c < NCH; c++)
-		if (mask >> c & 1) {
-			s->cfg.ch[c].exclusionOn = on != 0;
-			s->cfg.ch[c].exclusionStart = startTime;
-			s->cfg.ch[c].exclusionEnd = endTime;
-		}
-	return leave(rc);
+	return set_window(vi, list, offsetof(Channel, exclusion), on, startTime, endTime);
 }
 
 int32_t ni568x_ConfigureScope(intptr_t vi, const char *list, double length, int32_t points)
@@ -772,60 +775,41 @@ int32_t ni568x_ConfigureScope(intptr_t vi, const char *list, double length, int3
 
 int32_t ni568x_ConfigureScopeGate(intptr_t vi, const char *list, uint16_t on, double startTime, double endTime)
 {
-	Session *s = enter(vi);
-	int c, mask = 0;
-	int32_t rc = s ? pick(s, list, &mask) : ERR_SESSION;
-	for (c = 0; rc == 0 && c < NCH; c++)
-		if (mask >> c & 1) {
-			s->cfg.ch[c].gateOn = on != 0;
-			s->cfg.ch[c].gateStart = startTime;
-			s->cfg.ch[c].gateEnd = endTime;
-		}
-	return leave(rc);
+	return set_window(vi, list, offsetof(Channel, gate), on, startTime, endTime);
 }
 
 int32_t ni568x_ConfigureScopeFence(intptr_t vi, const char *list, uint16_t on, double startTime, double endTime)
 {
+	return set_window(vi, list, offsetof(Channel, fence), on, startTime, endTime);
+}
+
+/* Reads (measures first) or fetches a time-slot record or scope trace. */
+static int32_t trace(intptr_t vi, const char *list, int mode, int read, int32_t max_ms, int32_t size, double *data, int32_t *actual)
+{
 	Session *s = enter(vi);
-	int c, mask = 0;
-	int32_t rc = s ? pick(s, list, &mask) : ERR_SESSION;
-	for (c = 0; rc == 0 && c < NCH; c++)
-		if (mask >> c & 1) {
-			s->cfg.ch[c].fenceOn = on != 0;
-			s->cfg.ch[c].fenceStart = startTime;
-			s->cfg.ch[c].fenceEnd = endTime;
-		}
-	return leave(rc);
+	int32_t rc = s && read ? measure(vi, &s, max_ms) : s ? 0 : ERR_SESSION;
+	*actual = 0;
+	return leave(s ? fetch_trace(s, rc, list, mode, size, data, actual) : rc);
 }
 
 int32_t ni568x_ReadTimeSlotData(intptr_t vi, const char *list, int32_t size, int32_t max_ms, double *data, int32_t *actual)
 {
-	Session *s = enter(vi);
-	int32_t rc = s ? measure(vi, &s, max_ms) : ERR_SESSION;
-	*actual = 0;
-	return leave(s ? fetch_trace(s, rc, list, TIMESLOT, size, data, actual) : rc);
+	return trace(vi, list, TIMESLOT, 1, max_ms, size, data, actual);
 }
 
 int32_t ni568x_FetchTimeSlotData(intptr_t vi, const char *list, int32_t size, double *data, int32_t *actual)
 {
-	Session *s = enter(vi);
-	*actual = 0;
-	return leave(s ? fetch_trace(s, 0, list, TIMESLOT, size, data, actual) : ERR_SESSION);
+	return trace(vi, list, TIMESLOT, 0, 0, size, data, actual);
 }
 
 int32_t ni568x_ReadScopeData(intptr_t vi, const char *list, int32_t size, int32_t max_ms, double *data, int32_t *actual)
 {
-	Session *s = enter(vi);
-	int32_t rc = s ? measure(vi, &s, max_ms) : ERR_SESSION;
-	*actual = 0;
-	return leave(s ? fetch_trace(s, rc, list, SCOPE, size, data, actual) : rc);
+	return trace(vi, list, SCOPE, 1, max_ms, size, data, actual);
 }
 
 int32_t ni568x_FetchScopeData(intptr_t vi, const char *list, int32_t size, double *data, int32_t *actual)
 {
-	Session *s = enter(vi);
-	*actual = 0;
-	return leave(s ? fetch_trace(s, 0, list, SCOPE, size, data, actual) : ERR_SESSION);
+	return trace(vi, list, SCOPE, 0, 0, size, data, actual);
 }
 
 /* Zero */
