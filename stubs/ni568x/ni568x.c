@@ -273,21 +273,28 @@ static double result(const Session *s, const Config *c)
 		return to_units(a, c->units) - to_units(b, c->units);
 	if (c->math == 1)
 		return a - b;
-	return to_units(10 * log10(watts(a) + watts(b)) + 30, c->units);
+	return to_units(to_dbm(watts(a) + watts(b), WATTS), c->units);
+}
+
+/* The channels a measurement reads: Sensor1, or the two math operands. */
+static int measured(const Config *c, int k[2])
+{
+	k[0] = c->math < 0 ? 0 : c->mathA;
+	k[1] = c->mathB;
+	return c->math < 0 ? 1 : 2;
 }
 
 /* A measured channel outside its fixed range (range auto off) gives a warning. */
 static int32_t range_status(const Session *s, const Config *c)
 {
-	int i, n = c->math < 0 ? 1 : 2;
+	int i, k[2], n = measured(c, k);
 	for (i = 0; i < n; i++) {
-		int k = c->math < 0 ? 0 : i == 0 ? c->mathA : c->mathB;
-		double w = watts(channel_dbm(s, c, k));
-		if (c->ch[k].rangeAuto)
+		double w = watts(channel_dbm(s, c, k[i]));
+		if (c->ch[k[i]].rangeAuto)
 			continue;
-		if (w < c->ch[k].rangeLower)
+		if (w < c->ch[k[i]].rangeLower)
 			return WARN_UNDER_RANGE;
-		if (w > c->ch[k].rangeUpper)
+		if (w > c->ch[k[i]].rangeUpper)
 			return WARN_OVER_RANGE;
 	}
 	return 0;
@@ -297,9 +304,11 @@ static double averages(const Channel *ch) { return ch->averagingAuto ? 16 : ch->
 
 static void start(Session *s)
 {
-	double ms = averages(&s->cfg.ch[s->cfg.math < 0 ? 0 : s->cfg.mathA]);
-	if (s->cfg.math >= 0 && averages(&s->cfg.ch[s->cfg.mathB]) > ms)
-		ms = averages(&s->cfg.ch[s->cfg.mathB]);
+	int i, k[2], n = measured(&s->cfg, k);
+	double ms = 0;
+	for (i = 0; i < n; i++)
+		if (averages(&s->cfg.ch[k[i]]) > ms)
+			ms = averages(&s->cfg.ch[k[i]]);
 	s->snap = s->cfg;
 	s->doneAt = now_ms() + ms + (s->cfg.delayOn ? s->cfg.delay * 1e3 : 0);
 	s->state = RUNNING;
