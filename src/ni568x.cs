@@ -1433,14 +1433,13 @@ namespace NationalInstruments.ModularInstruments.Interop
         /// <param name="Power">
 		/// Returns the power.  A (2 * averaging count) power measurement includes a (averaging count) zeros.  NI-568x returns measurements in dBm or dB if you configured the unit for dBm or dB.  Otherwise, NI-568x returns measurements in Watts.
 		/// </param>
-        public int ReadArray(out int Buffer_Size,int Max_Time_Millisecond,out double Power)
+        public int ReadArray(int Buffer_Size,int Max_Time_Millisecond,double[] Power)
         {
 			int status;
 
-			// The marshaling passes Power as a single out double, so only one value comes back
-			// through this signature. Buffer_Size is returned by the driver, not supplied by the
-			// caller.
-			status = PInvoke.ReadArray(_handle, out Buffer_Size, Max_Time_Millisecond, out Power);
+			// The caller supplies Buffer_Size and a Power array of at least that many elements,
+			// which the driver fills.
+			status = PInvoke.ReadArray(_handle, Buffer_Size, Max_Time_Millisecond, Power);
             PInvoke.TestForError(_handle, status);
 			return status;
         }
@@ -1457,13 +1456,12 @@ namespace NationalInstruments.ModularInstruments.Interop
         /// <param name="Power">
 		/// Returns the power.  A (2 * averaging count) power measurement includes a (averaging count) zeros.
 		/// </param>
-        public int FetchArray(out int Buffer_Size,out double Power)
+        public int FetchArray(int Buffer_Size,double[] Power)
         {
 			int status;
 
-			// As with ReadArray, this signature returns one double and the buffer size the driver
-			// reports.
-			status = PInvoke.FetchArray(_handle, out Buffer_Size, out Power);
+			// As with ReadArray, the driver fills Buffer_Size elements of the caller's Power array.
+			status = PInvoke.FetchArray(_handle, Buffer_Size, Power);
             PInvoke.TestForError(_handle, status);
 			return status;
         }
@@ -2048,19 +2046,19 @@ namespace NationalInstruments.ModularInstruments.Interop
 
 			[DllImport(nativeDllName32, EntryPoint = "ni568x_ReadArray", CallingConvention = CallingConvention.StdCall)]
 			public static extern Int32 ReadArray_32(
-				HandleRef Instrument_Handle, out Int32 Buffer_Size, Int32 Max_Time_Millisecond, out double Power);
+				HandleRef Instrument_Handle, Int32 Buffer_Size, Int32 Max_Time_Millisecond, [Out, In]double[] Power);
 			
 			[DllImport(nativeDllName64, EntryPoint = "ni568x_ReadArray", CallingConvention = CallingConvention.StdCall)]
 			public static extern Int32 ReadArray_64(
-				HandleRef Instrument_Handle, out Int32 Buffer_Size, Int32 Max_Time_Millisecond, out double Power);
+				HandleRef Instrument_Handle, Int32 Buffer_Size, Int32 Max_Time_Millisecond, [Out, In]double[] Power);
 
 			[DllImport(nativeDllName32, EntryPoint = "ni568x_FetchArray", CallingConvention = CallingConvention.StdCall)]
 			public static extern Int32 FetchArray_32(
-				HandleRef Instrument_Handle, out Int32 Buffer_Size, out double Power);
+				HandleRef Instrument_Handle, Int32 Buffer_Size, [Out, In]double[] Power);
 			
 			[DllImport(nativeDllName64, EntryPoint = "ni568x_FetchArray", CallingConvention = CallingConvention.StdCall)]
 			public static extern Int32 FetchArray_64(
-				HandleRef Instrument_Handle, out Int32 Buffer_Size, out double Power);
+				HandleRef Instrument_Handle, Int32 Buffer_Size, [Out, In]double[] Power);
 
 
         	#endregion // DllImport
@@ -2442,14 +2440,14 @@ namespace NationalInstruments.ModularInstruments.Interop
             /// This and the two methods around it sit outside the region but follow the same
             /// bitness dispatch as the rest.
             /// </summary>
-            public static int ReadArray(HandleRef Instrument_Handle, out int Buffer_Size, int Max_Time_Millisecond, out double Power)
+            public static int ReadArray(HandleRef Instrument_Handle, int Buffer_Size, int Max_Time_Millisecond, [Out, In]double[] Power)
             {
-                return Is64BitProcess ? ReadArray_64(Instrument_Handle, out Buffer_Size, Max_Time_Millisecond, out Power) : ReadArray_32(Instrument_Handle, out Buffer_Size, Max_Time_Millisecond, out Power);
+                return Is64BitProcess ? ReadArray_64(Instrument_Handle, Buffer_Size, Max_Time_Millisecond, Power) : ReadArray_32(Instrument_Handle, Buffer_Size, Max_Time_Millisecond, Power);
             }
 
-            public static int FetchArray(HandleRef Instrument_Handle, out int Buffer_Size, out double Power)
+            public static int FetchArray(HandleRef Instrument_Handle, int Buffer_Size, [Out, In]double[] Power)
             {
-                return Is64BitProcess ? FetchArray_64(Instrument_Handle, out Buffer_Size, out Power) : FetchArray_32(Instrument_Handle, out Buffer_Size, out Power);
+                return Is64BitProcess ? FetchArray_64(Instrument_Handle, Buffer_Size, Power) : FetchArray_32(Instrument_Handle, Buffer_Size, Power);
             }
 
         }

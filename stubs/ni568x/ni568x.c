@@ -302,13 +302,20 @@ static int32_t range_status(const Session *s, const Config *c)
 
 static double averages(const Channel *ch) { return ch->averagingAuto ? 16 : ch->averagingCount; }
 
+/* The largest averaging count of the measured channels; one sample takes 1 ms. */
+static double most_averages(const Config *c)
+{
+	int i, k[2], n = measured(c, k);
+	double most = 0;
+	for (i = 0; i < n; i++)
+		if (averages(&c->ch[k[i]]) > most)
+			most = averages(&c->ch[k[i]]);
+	return most;
+}
+
 static void start(Session *s)
 {
-	int i, k[2], n = measured(&s->cfg, k);
-	double ms = 0;
-	for (i = 0; i < n; i++)
-		if (averages(&s->cfg.ch[k[i]]) > ms)
-			ms = averages(&s->cfg.ch[k[i]]);
+	double ms = most_averages(&s->cfg);
 	s->snap = s->cfg;
 	s->doneAt = now_ms() + ms + (s->cfg.delayOn ? s->cfg.delay * 1e3 : 0);
 	s->state = RUNNING;
@@ -373,6 +380,21 @@ static int32_t fetch(Session *s, int32_t rc, double *value)
 		*value = result(s, &s->snap);
 		rc = range_status(s, &s->snap);
 	}
+	return rc;
+}
+
+/* Fills size elements: a reading per averaged sample, then zeros past the averaging count. */
+static int32_t fetch_array(Session *s, int32_t rc, int32_t size, double *power)
+{
+	int i;
+	double value;
+	if (rc < 0)
+		return rc;
+	if (size < 0 || (size > 0 && !power))
+		return fail(s, ERR_VALUE, "The buffer size %d is invalid.", size);
+	if ((rc = fetch(s, 0, &value)) >= 0)
+		for (i = 0; i < size; i++)
+			power[i] = i < most_averages(&s->snap) ? value : 0;
 	return rc;
 }
 
@@ -871,11 +893,10 @@ int32_t ni568x_Fetch(intptr_t vi, double *reading)
 	return leave(s ? fetch(s, 0, reading) : ERR_SESSION);
 }
 
-int32_t ni568x_FetchArray(intptr_t vi, int32_t *size, double *power)
+int32_t ni568x_FetchArray(intptr_t vi, int32_t size, double *power)
 {
-	int32_t rc = ni568x_Fetch(vi, power);
-	*size = rc < 0 ? 0 : 1;
-	return rc;
+	Session *s = enter(vi);
+	return leave(s ? fetch_array(s, 0, size, power) : ERR_SESSION);
 }
 
 int32_t ni568x_Read(intptr_t vi, int32_t max_ms, double *result)
@@ -886,11 +907,11 @@ int32_t ni568x_Read(intptr_t vi, int32_t max_ms, double *result)
 	return leave(s ? fetch(s, rc, result) : rc);
 }
 
-int32_t ni568x_ReadArray(intptr_t vi, int32_t *size, int32_t max_ms, double *power)
+int32_t ni568x_ReadArray(intptr_t vi, int32_t size, int32_t max_ms, double *power)
 {
-	int32_t rc = ni568x_Read(vi, max_ms, power);
-	*size = rc < 0 ? 0 : 1;
-	return rc;
+	Session *s = enter(vi);
+	int32_t rc = s ? measure(vi, &s, max_ms) : ERR_SESSION;
+	return leave(s ? fetch_array(s, rc, size, power) : rc);
 }
 
 int32_t ni568x_QueryResultRangeType(intptr_t vi, double value, int32_t *type)

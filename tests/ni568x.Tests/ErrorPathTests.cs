@@ -39,7 +39,7 @@ namespace NationalInstruments.ModularInstruments.Interop.Tests
 		{
 			using var session = Open(0);
 			Assert.Throws<ExternalException>(() => session.Fetch(out _));
-			Assert.Throws<ExternalException>(() => session.FetchArray(out _, out _));
+			Assert.Throws<ExternalException>(() => session.FetchArray(1, new double[1]));
 			session.ConfigureAveragingAutoEnabled("Sensor1", false);
 			session.ConfigureAveragingCount("Sensor1", 500);
 			session.Initiate();
@@ -57,7 +57,7 @@ namespace NationalInstruments.ModularInstruments.Interop.Tests
 			Assert.Contains("max time", error.Message, StringComparison.OrdinalIgnoreCase);
 			session.Abort();
 			session.ConfigureTriggerSource(External);
-			Assert.Throws<ExternalException>(() => session.ReadArray(out _, 20, out _));
+			Assert.Throws<ExternalException>(() => session.ReadArray(1, 20, new double[1]));
 		}
 
 		[Fact]

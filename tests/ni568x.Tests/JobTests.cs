@@ -200,10 +200,11 @@ namespace NationalInstruments.ModularInstruments.Interop.Tests
 			using var session = Open(-20);
 			session.ConfigureUnits(Dbm);
 			session.Read(1000, out double power);
-			session.ReadArray(out int size, 1000, out double array);
+			var array = new double[32];
+			session.ReadArray(array.Length, 1000, array);
 			Assert.Equal(-20, power, 6);
-			Assert.Equal(1, size);
-			Assert.Equal(power, array);
+			Assert.All(array[..16], value => Assert.Equal(power, value));
+			Assert.All(array[16..], value => Assert.Equal(0, value));
 
 			int[] expected = { 0, 1, 2, 3 };
 			double[] dbm = { 5, -15, -35, -35.01 };
@@ -229,10 +230,11 @@ namespace NationalInstruments.ModularInstruments.Interop.Tests
 			Assert.Equal(1, pending);
 			WaitForMeasurement(session);
 			session.Fetch(out double reading);
-			session.FetchArray(out int size, out double array);
+			var array = new double[200];
+			session.FetchArray(array.Length, array);
 			Assert.Equal(7, reading, 6);
-			Assert.Equal(1, size);
-			Assert.Equal(reading, array);
+			Assert.All(array[..100], value => Assert.Equal(reading, value));
+			Assert.All(array[100..], value => Assert.Equal(0, value));
 
 			session.Initiate();
 			session.Abort();
