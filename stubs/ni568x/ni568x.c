@@ -387,14 +387,14 @@ static int32_t fetch(Session *s, int32_t rc, double *value)
 static int32_t fetch_array(Session *s, int32_t rc, int32_t size, double *power)
 {
 	int i;
-	double value;
+	double value, count = most_averages(&s->snap);
 	if (rc < 0)
 		return rc;
 	if (size < 0 || (size > 0 && !power))
 		return fail(s, ERR_VALUE, "The buffer size %d is invalid.", size);
 	if ((rc = fetch(s, 0, &value)) >= 0)
 		for (i = 0; i < size; i++)
-			power[i] = i < most_averages(&s->snap) ? value : 0;
+			power[i] = i < count ? value : 0;
 	return rc;
 }
 
